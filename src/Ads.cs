@@ -1,0 +1,106 @@
+using GoogleMobileAds.Api;
+using UnityEngine;
+
+public class Ads : MonoBehaviour
+{
+    private bool testMode;
+    private string gameId;
+    private string admobAdsId;
+
+    private string admobExtraAdsId;
+    private string admobBannerAdsId;
+    private InterstitialAd interstial;
+    private InterstitialAd extraInterstitial;
+    private BannerView bannerView;
+
+
+    string androidAdmobId = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
+    string iosAdmobId = string.Empty;
+
+    string androidAdmobExtraId = "YOUR_ADMOB_EXTRA_INTERSTITIAL_AD_UNIT_ID";
+    string iosAdmobExtraId = string.Empty;
+
+    string androidBannerAds = "YOUR_ADMOB_BANNER_AD_UNIT_ID";
+    string iosBannerAds = string.Empty;
+
+    public static Ads instance;
+
+    void Awake()
+    {
+        if (instance == null)
+        {
+            instance = this;
+            DontDestroyOnLoad(gameObject);
+        }
+        else if (instance != this)
+        {
+            Destroy(gameObject);
+        }
+    }
+
+    private void Start()
+    {
+        admobAdsId = androidAdmobId;
+        admobExtraAdsId = androidAdmobExtraId;
+        admobBannerAdsId = androidBannerAds;
+
+        RequestBanner(false);
+        HideBanner();
+    }
+
+    private void RequestBanner(bool isTop)
+    {
+        if (isTop)
+        {
+            bannerView = new BannerView(admobBannerAdsId, AdSize.SmartBanner, AdPosition.Top);
+        }
+        else
+        {
+            bannerView = new BannerView(admobBannerAdsId, AdSize.SmartBanner, AdPosition.Bottom);
+        }
+        AdRequest request = new AdRequest.Builder().Build();
+        bannerView.LoadAd(request);
+    }
+    #region ADMOB ADS
+    public void HideBanner()
+    {
+        bannerView.Hide();
+    }
+
+    public void ShowBanner()
+    {
+        bannerView.Show();
+    }
+
+    public void RequestInterstitial()
+    {
+        interstial = new InterstitialAd(admobAdsId);
+        AdRequest request = new AdRequest.Builder().Build();
+        interstial.LoadAd(request);
+    }
+    public void ShowInterstitial()
+    {
+        if (interstial.IsLoaded())
+        {
+            interstial.Show();
+        }
+    }
+
+    public void RequestExtraInterstitial()
+    {
+        extraInterstitial = new InterstitialAd(admobExtraAdsId);
+        AdRequest request = new AdRequest.Builder().Build();
+        extraInterstitial.LoadAd(request);
+    }
+    /// <summary>
+    /// Shows the extra interstitial.
+    /// </summary>
+    public void ShowExtraInterstitial()
+    {
+        if (extraInterstitial.IsLoaded())
+        {
+            extraInterstitial.Show();
+        }
+    }
+    #endregion
+}

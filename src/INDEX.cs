@@ -1,0 +1,13 @@
+internal class INDEX
+{
+    //--------------
+    public int i;
+    public int j;
+
+    //-------
+    public INDEX(int _i, int _j)
+    {
+        i = _i;
+        j = _j;
+    }
+}
