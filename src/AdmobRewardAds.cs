@@ -44,6 +44,19 @@ public class AdmobRewardAds : MonoBehaviour
 
         RequestRewardBasedVideo();
     }
+    void OnDestroy()
+    {
+        if (this.rewardBasedVideo == null)
+            return;
+        // The ad is shared: remove this object's handlers, so a reloaded scene rewards once per view.
+        this.rewardBasedVideo.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+        this.rewardBasedVideo.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        this.rewardBasedVideo.OnAdOpening -= this.HandleRewardBasedVideoOpened;
+        this.rewardBasedVideo.OnAdStarted -= this.HandleRewardBasedVideoStarted;
+        this.rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        this.rewardBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+        this.rewardBasedVideo.OnAdLeavingApplication -= this.HandleRewardBasedVideoLeftApplication;
+    }
     private void RequestRewardBasedVideo()
     {
         string adUnitId = androidAdUnitId;

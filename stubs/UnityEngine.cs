@@ -11,11 +11,41 @@ namespace UnityEngine
     public class Object
     {
         public string name;
+        bool destroyed;
 
+        // Runs OnDestroy on the object's components; as in Unity, what is destroyed then equals null.
         public static void Destroy(Object obj)
         {
             if (obj is GameObject gameObject)
+            {
+                foreach (Component component in gameObject.components.ToArray())
+                {
+                    component.destroyed = true;
+                    GameObject.Run(component, "OnDestroy");
+                }
                 gameObject.components.Clear();
+            }
+            obj.destroyed = true;
+        }
+
+        public static bool operator ==(Object x, Object y)
+        {
+            return x is null || x.destroyed ? y is null || y.destroyed : ReferenceEquals(x, y);
+        }
+
+        public static bool operator !=(Object x, Object y)
+        {
+            return !(x == y);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other is Object obj && this == obj;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
         }
 
         public static void DontDestroyOnLoad(Object target)
@@ -62,7 +92,7 @@ namespace UnityEngine
                 Run(component, methodName);
         }
 
-        static void Run(Component component, string methodName)
+        internal static void Run(Component component, string methodName)
         {
             BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             component.GetType().GetMethod(methodName, flags, null, Type.EmptyTypes, null)?.Invoke(component, null);

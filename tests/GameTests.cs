@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
@@ -33,11 +34,20 @@ public class GameTests
     }
 
     [Theory]
-    [InlineData(1, true, "rewarded video shown: YOUR_ADMOB_REWARDED_AD_UNIT_ID")]
-    [InlineData(0, true, "Unity Ads video shown: rewardedVideo")]
-    [InlineData(0, false, "rewarded video shown: YOUR_ADMOB_REWARDED_AD_UNIT_ID")]
-    public void RewardShowsVideoByCountAndGivesTime(int rewardCount, bool unityReady, string shown)
+    [InlineData(1, true, "rewarded video shown: YOUR_ADMOB_REWARDED_AD_UNIT_ID", false)]
+    [InlineData(0, true, "Unity Ads video shown: rewardedVideo", false)]
+    [InlineData(0, false, "rewarded video shown: YOUR_ADMOB_REWARDED_AD_UNIT_ID", false)]
+    [InlineData(1, true, "rewarded video shown: YOUR_ADMOB_REWARDED_AD_UNIT_ID", true)]
+    public void RewardShowsVideoByCountAndGivesTime(int rewardCount, bool unityReady, string shown, bool sceneReloaded)
     {
+        if (sceneReloaded)
+        {
+            // The scene's AdmobRewardAds is destroyed with the scene and made again when it loads.
+            UnityEngine.Object.Destroy(AdmobRewardAds.Inst.gameObject);
+            var gameObject = new GameObject("AdmobRewardAds");
+            gameObject.AddComponent<AdmobRewardAds>();
+            Capture(() => gameObject.SendMessage("Start"));
+        }
         Advertisement.ready = unityReady;
         try
         {
