@@ -18,11 +18,9 @@ namespace UnityEngine
         {
             if (obj is GameObject gameObject)
             {
-                foreach (Component component in gameObject.components.ToArray())
-                {
+                gameObject.SendMessage("OnDestroy");
+                foreach (Component component in gameObject.components)
                     component.destroyed = true;
-                    GameObject.Run(component, "OnDestroy");
-                }
                 gameObject.components.Clear();
             }
             obj.destroyed = true;
@@ -92,7 +90,7 @@ namespace UnityEngine
                 Run(component, methodName);
         }
 
-        internal static void Run(Component component, string methodName)
+        static void Run(Component component, string methodName)
         {
             BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             component.GetType().GetMethod(methodName, flags, null, Type.EmptyTypes, null)?.Invoke(component, null);
