@@ -194,8 +194,8 @@ public class Common : MonoBehaviour
     //----------------
     public static void CallReward()
     {
-        int reawrdCount = Common.GetInt(KEY_REWARD_COUNT);
-        if (reawrdCount % 2 == 0)
+        int rewardCount = Common.GetInt(KEY_REWARD_COUNT);
+        if (rewardCount % 2 == 0)
         {
             if (RewardAds.instance.IsUnityRewardAvailable())
             {
@@ -212,8 +212,8 @@ public class Common : MonoBehaviour
 
     public static void RewardSuccess()
     {
-        int reawrdCount = Common.GetInt(KEY_REWARD_COUNT) +1;
-        Common.SetInt(KEY_REWARD_COUNT, reawrdCount);
+        int rewardCount = Common.GetInt(KEY_REWARD_COUNT) +1;
+        Common.SetInt(KEY_REWARD_COUNT, rewardCount);
         GameController.Inst.ExtraTime(60);
     }
 
