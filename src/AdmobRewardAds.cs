@@ -22,8 +22,7 @@ public class AdmobRewardAds : MonoBehaviour
             Destroy(gameObject);
 
         // Initialize the Google Mobile Ads SDK.
-        string appId = androidAppId;
-        MobileAds.Initialize(appId);
+        MobileAds.Initialize(androidAppId);
 
 
         this.rewardBasedVideo = RewardBasedVideoAd.Instance;
@@ -59,12 +58,10 @@ public class AdmobRewardAds : MonoBehaviour
     }
     private void RequestRewardBasedVideo()
     {
-        string adUnitId = androidAdUnitId;
-
         // Create an empty ad request.
-        AdRequest Request = new AdRequest.Builder().Build();
+        AdRequest request = new AdRequest.Builder().Build();
         // Load the rewarded video ad with the request.
-        this.rewardBasedVideo.LoadAd(Request, adUnitId);
+        this.rewardBasedVideo.LoadAd(request, androidAdUnitId);
     }
     public void HandleRewardBasedVideoLoaded(object sender, EventArgs args)
     {
